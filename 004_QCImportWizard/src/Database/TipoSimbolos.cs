@@ -1,0 +1,7 @@
+namespace QCImportWizard.Database
+{
+    /// <summary>
+    /// Only Componentes is read by CDatabaseQC.
+    /// </summary>
+    internal enum TipoSimbolos { Componentes, Fios, Cabos };
+}

@@ -1,0 +1,34 @@
+using System;
+
+using Teigha.Runtime;
+using Teigha.Geometry;
+using System.ComponentModel;
+
+namespace Teigha.DatabaseServices
+{
+  /// <summary>
+  /// Represents a RadialDimension object
+  /// </summary>
+
+  [Wrapper("AcDbRadialDimensionLarge")]
+  [TypeDescriptionProvider("Teigha.ComponentModel.TypeDescriptionProvider`1[[Teigha.DatabaseServices.RadialDimensionLarge, TD_Mgd]], TD_Mgd")]
+  public class RadialDimensionLarge : Dimension
+  {
+    /// <summary>
+    /// The cast assumes the pointer addresses an OdDbRadialDimensionLarge; no check is made.
+    /// </summary>
+    internal unsafe OdDbRadialDimensionLarge* GetImpObj()
+    {
+      return (OdDbRadialDimensionLarge*)UnmanagedObject.ToPointer();
+    }
+
+    /// <summary>
+    /// Pointer and autoDelete go unchanged to Dimension, which governs the native object's
+    /// lifetime.
+    /// </summary>
+    protected internal RadialDimensionLarge( IntPtr unmanagedObjPtr, bool autoDelete )
+      : base( unmanagedObjPtr, autoDelete )
+    {
+    }
+  }
+}
