@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
-using Ionic.Utils.Zip;
+using Ionic.Zip;
 using System.Data;
 using System.Windows.Forms;
 
@@ -100,7 +100,7 @@ namespace QCImportWizard
                     if (!isInsideFolder(basePath, entry.FileName))
                         throw new UnableUnzipFileException();
                 }
-                zip.ExtractAll(pathPackage,true);
+                zip.ExtractAll(pathPackage, ExtractExistingFileAction.OverwriteSilently);
             }
             catch (Exception)
             {

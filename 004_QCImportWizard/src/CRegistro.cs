@@ -26,8 +26,9 @@ namespace QCImportWizard
 
         public CRegistro()
         {
-            // An empty machine name opens the local machine's hive.
-            mRegLocalMachine = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            // Registry.LocalMachine opens the local machine's hive; Mono does not implement
+            // OpenRemoteBaseKey.
+            mRegLocalMachine = Registry.LocalMachine;
             // Resolved once here; it is null if the key is missing, and later reads then throw.
             mNodeQc = getNodeQC();
         }
@@ -175,7 +176,7 @@ namespace QCImportWizard
             // returns.
             try
             {
-                RegistryKey reg = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey reg = Registry.LocalMachine;
                 if (reg != null)
                 {
                     _regQc = getNodeCurrentVersion();

@@ -322,7 +322,7 @@ namespace QCImportWizard
 
         private void trvComponents_AfterExpand(object sender, TreeViewEventArgs e)
         {
-            if (((EItem)(e.Node.Tag)).Tipo == TipoItem.Pasta)
+            if (((EItem)(e.Node.Tag)).Tipo == Tipo.Pasta)
             {
                 e.Node.ImageIndex = ((EItem)(e.Node.Tag)).ImagemExpandido;
             }
@@ -330,7 +330,7 @@ namespace QCImportWizard
 
         private void trvComponents_AfterCollapse(object sender, TreeViewEventArgs e)
         {
-            if (((EItem)(e.Node.Tag)).Tipo == TipoItem.Pasta)
+            if (((EItem)(e.Node.Tag)).Tipo == Tipo.Pasta)
             {
                 e.Node.ImageIndex = ((EItem)(e.Node.Tag)).Imagem;
             }
@@ -345,7 +345,7 @@ namespace QCImportWizard
         /// </summary>
         private void trvComponents_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            if (((EItem)(e.Node.Tag)).Tipo == TipoItem.Pasta)
+            if (((EItem)(e.Node.Tag)).Tipo == Tipo.Pasta)
             {
                 e.Node.SelectedImageIndex = e.Node.ImageIndex;
             }
