@@ -178,10 +178,10 @@ namespace QCImportWizard
                 {
                     try
                     {
-                        // A file with no map entry keeps its name. Every file ends up lower case
-                        // with a .dwg extension.
-                        string newNameDwg = diFolderPackage.FullName + "\\" + (dicDwgsRenomeados.ContainsKey(fiPack.Name.ToUpper().Replace(".DWG", "")) ? dicDwgsRenomeados[fiPack.Name.ToUpper().Replace(".DWG", "")] : fiPack.Name.ToUpper().Replace(".DWG", ""));
-                        fiPack.MoveTo(newNameDwg.Insert(newNameDwg.Length, ".DWG").ToLower());
+                        // A file with no map entry keeps its name. Every file name ends up lower
+                        // case with a .dwg extension; the folders keep their case.
+                        string newNameDwg = (dicDwgsRenomeados.ContainsKey(fiPack.Name.ToUpper().Replace(".DWG", "")) ? dicDwgsRenomeados[fiPack.Name.ToUpper().Replace(".DWG", "")] : fiPack.Name.ToUpper().Replace(".DWG", ""));
+                        fiPack.MoveTo(diFolderPackage.FullName + "\\" + newNameDwg.Insert(newNameDwg.Length, ".DWG").ToLower());
                     }
                     catch (Exception)
                     {

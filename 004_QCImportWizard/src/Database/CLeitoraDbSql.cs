@@ -24,7 +24,8 @@ namespace QCImportWizard.Database
         public override int getUltimoKey(string pCampo, string pTabela)
         {
             DataSet dsUltimo = database.executeSelect("SELECT MAX(CONVERT(INT," + pCampo + "))+1 from " + pTabela);
-            if (dsUltimo.Tables[0].Rows.Count > 0)
+            // MAX over an empty table yields NULL, so the next key starts at 0.
+            if (dsUltimo.Tables[0].Rows.Count > 0 && !dsUltimo.Tables[0].Rows[0].IsNull(0))
             {
                 return Convert.ToInt32(dsUltimo.Tables[0].Rows[0][0]);
             }
