@@ -46,7 +46,7 @@ class QCFixture : IDisposable
                 "INSERT INTO BDLANGUAGE VALUES ('3', 'Espanol', '1');" +
                 "INSERT INTO BDTAGS VALUES ('1','Motor','M','','2','1');" +
                 "INSERT INTO BDDIC VALUES ('1','Power','30','0','POTENCIA');" +
-                "INSERT INTO BDMENUS VALUES ('1','0','Library');" +
+                "INSERT INTO BDMENUS VALUES ('1','0','Library'); INSERT INTO BDMENUS VALUES ('5','1','Motor L');" +
                 "INSERT INTO BDQC VALUES ('5','1','1','MOTORA','1','N','S','N','','','N','N','');" +
                 "INSERT INTO BDUSER VALUES ('5','1kW');");
             File.WriteAllText(Path.Combine(library, "Dados", "1", "BLOCOS", "motora.dwg"), "library");
@@ -135,9 +135,9 @@ class QCFixture : IDisposable
         return zipPath;
     }
 
-    public static T Field<T>(object obj, string name)
+    public static T Field<T>(object obj, string name, Type declaring = null)
     {
-        return (T)obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        return (T)(declaring ?? obj.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
     }
 
     public static object Call(object obj, string name, params object[] args)
