@@ -72,6 +72,11 @@ namespace Teigha.DatabaseServices
             m_table = table;
         }
 
+        public unsafe int Count
+        {
+            get { return Module1.tableNumRows(m_table.GetImpObj()); }
+        }
+
         public IEnumerator<Row> GetEnumerator()
         {
             return new RowsEnumerator(this);

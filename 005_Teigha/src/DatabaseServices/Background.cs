@@ -32,13 +32,17 @@ namespace Teigha.DatabaseServices
     {
         /// <summary>
         /// Hides Background.GetImpObj; calling through a Background reference returns the base
-        /// native pointer type instead.
+        /// native pointer type instead. Treats the handle as the native gradient background; valid
+        /// only while the wrapper is bound.
         /// </summary>
         internal new unsafe OdDbGradientBackground* GetImpObj()
         {
             return (OdDbGradientBackground*)UnmanagedObject.ToPointer();
         }
 
+        /// <summary>
+        /// Binds to an existing native background; autoDelete controls ownership.
+        /// </summary>
         protected internal GradientBackground(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
         {

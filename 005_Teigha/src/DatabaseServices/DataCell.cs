@@ -24,5 +24,13 @@ namespace Teigha.DatabaseServices
         { 
                 
         }
+
+        /// <summary>
+        /// A new cell that owns a copy of the native cell at the pointer.
+        /// </summary>
+        internal static unsafe DataCell CopyFromUnmanagedObject(IntPtr unmanagedPointer)
+        {
+            return new DataCell(new IntPtr(Module1.copy(unmanagedPointer.ToPointer())), true);
+        }
     }
 }

@@ -23,5 +23,31 @@ namespace Teigha.DatabaseServices
     {
       return (OdDbIdMappingIter*)UnmanagedObject.ToPointer();
     }
+
+    public unsafe bool MoveNext()
+    {
+      bool start = m_bBeforeFirst;
+      m_bBeforeFirst = false;
+      return Module1.idMappingMove(GetImpObj(), start);
+    }
+
+    public void Reset()
+    {
+      m_bBeforeFirst = true;
+    }
+
+    /// <summary>
+    /// Before the first MoveNext, or past the last pair, there is no current pair.
+    /// </summary>
+    public unsafe object Current
+    {
+      get
+      {
+        IntPtr key, value;
+        if (m_bBeforeFirst || !Module1.idMappingPair(GetImpObj(), out key, out value))
+          throw new InvalidOperationException();
+        return new IdPair(new ObjectId(key), new ObjectId(value));
+      }
+    }
   }
 }

@@ -13,7 +13,8 @@ namespace Teigha.DatabaseServices
     public partial class PolyFaceMesh : Entity, System.Collections.IEnumerable
     {
         /// <summary>
-        /// Unchecked cast of the handle to the native polyface mesh.
+        /// Unchecked cast of the handle to the native polyface mesh. Treats the handle as the native
+        /// face mesh; valid only while the wrapper is bound.
         /// </summary>
         internal unsafe OdDbPolyFaceMesh* GetImpObj()
         {
@@ -22,11 +23,24 @@ namespace Teigha.DatabaseServices
 
         /// <summary>
         /// Partial class implementing IEnumerable; enumeration members live in another part of the
-        /// class.
+        /// class. Binds to an existing native mesh; only this assembly can construct one, and
+        /// autoDelete sets ownership.
         /// </summary>
         internal PolyFaceMesh(IntPtr unmanagedObjPtr, bool autoDelete)
           : base(unmanagedObjPtr, autoDelete)
         {
+        }
+
+        /// <summary>
+        /// Enumerates the ids of its vertices, read from the native object when this is called.
+        /// </summary>
+        public unsafe System.Collections.IEnumerator GetEnumerator()
+        {
+            OdDbObjectIdArray* ids = Module1.polyFaceMeshVertices(GetImpObj());
+            System.Collections.Generic.List<ObjectId> list = new System.Collections.Generic.List<ObjectId>();
+            for (int i = 0; i < Module1.idArrayCount(ids); i++)
+                list.Add(new ObjectId(Module1.idArrayAt(ids, i)));
+            return list.GetEnumerator();
         }
     }
 }

@@ -11,13 +11,17 @@ namespace Teigha.DatabaseServices
     [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<PolygonMeshVertex>))]
     public class PolyFaceMeshVertex : Vertex
     {
+        /// <summary>
+        /// Treats the handle as the native face-mesh vertex; valid only while the wrapper is bound.
+        /// </summary>
         internal unsafe OdDbPolyFaceMeshVertex* GetImpObj()
         {
             return (OdDbPolyFaceMeshVertex*)UnmanagedObject.ToPointer();
         }
 
         /// <summary>
-        /// Internal only; vertices are wrapped from existing native objects.
+        /// Internal only; vertices are wrapped from existing native objects. Binds to an existing
+        /// native vertex; only this assembly can create one, and autoDelete sets ownership.
         /// </summary>
         internal PolyFaceMeshVertex(IntPtr unmanagedObjPtr, bool autoDelete)
           : base(unmanagedObjPtr, autoDelete)

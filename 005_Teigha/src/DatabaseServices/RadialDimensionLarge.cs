@@ -15,7 +15,8 @@ namespace Teigha.DatabaseServices
   public class RadialDimensionLarge : Dimension
   {
     /// <summary>
-    /// The cast assumes the pointer addresses an OdDbRadialDimensionLarge; no check is made.
+    /// The cast assumes the pointer addresses an OdDbRadialDimensionLarge; no check is made. Treats
+    /// the handle as the native large radial dimension; valid only while the wrapper stays bound.
     /// </summary>
     internal unsafe OdDbRadialDimensionLarge* GetImpObj()
     {
@@ -24,7 +25,8 @@ namespace Teigha.DatabaseServices
 
     /// <summary>
     /// Pointer and autoDelete go unchanged to Dimension, which governs the native object's
-    /// lifetime.
+    /// lifetime. Binds to an existing native dimension; autoDelete decides whether disposing frees
+    /// it.
     /// </summary>
     protected internal RadialDimensionLarge( IntPtr unmanagedObjPtr, bool autoDelete )
       : base( unmanagedObjPtr, autoDelete )

@@ -27,5 +27,17 @@ namespace Teigha.DatabaseServices
             : base(unmanagedPointer, autoDelete)
         {
         }
+
+        /// <summary>
+        /// Enumerates the ids of its sections, read from the native object when this is called.
+        /// </summary>
+        public unsafe System.Collections.IEnumerator GetEnumerator()
+        {
+            OdDbObjectIdArray* ids = Module1.sectionManagerSections(GetImpObj());
+            System.Collections.Generic.List<ObjectId> list = new System.Collections.Generic.List<ObjectId>();
+            for (int i = 0; i < Module1.idArrayCount(ids); i++)
+                list.Add(new ObjectId(Module1.idArrayAt(ids, i)));
+            return list.GetEnumerator();
+        }
     }
 }

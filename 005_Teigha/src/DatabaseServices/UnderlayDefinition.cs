@@ -1,6 +1,5 @@
 using System;
 using Teigha.Runtime;
-using Teigha.Core;
 
 namespace Teigha.DatabaseServices
 {

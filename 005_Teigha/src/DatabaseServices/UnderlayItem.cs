@@ -1,6 +1,5 @@
 using System;
 using Teigha.Runtime;
-using Teigha.Core;
 
 namespace Teigha.DatabaseServices
 {
@@ -14,6 +13,11 @@ namespace Teigha.DatabaseServices
     internal unsafe OdDbUnderlayItem* GetImpObj()
     {
       return (OdDbUnderlayItem*)UnmanagedObject.ToPointer();
+    }
+
+    internal UnderlayItem(IntPtr pImpObj, bool autoDelete)
+      : base(pImpObj, autoDelete)
+    {
     }
   }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime;
 using Teigha.Runtime;
-using Teigha.BoundaryRepresentation;
 using Teigha.Colors;
 
 namespace Teigha.DatabaseServices

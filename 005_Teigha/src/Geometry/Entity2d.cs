@@ -22,5 +22,15 @@ namespace Teigha.Geometry
     /// Subclasses pass autoDelete to say whether this wrapper owns the native object.
     /// </summary>
     private protected Entity2d(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+    /// <summary>
+    /// A new wrapper of the same type that owns a copy of the native entity.
+    /// </summary>
+    public unsafe object Clone()
+    {
+      IntPtr copy = new IntPtr(Module1.copy(UnmanagedObject.ToPointer()));
+      return Activator.CreateInstance(GetType(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public,
+        null, new object[] { copy, true }, null);
+    }
   }
 }

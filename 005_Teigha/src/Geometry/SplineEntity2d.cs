@@ -1,5 +1,4 @@
 using System;
-using Teigha.Core;
 using Teigha.Runtime;
 
 namespace Teigha.Geometry
@@ -14,6 +13,12 @@ namespace Teigha.Geometry
     /// current.
     /// </summary>
     public int GetContinuityAtKnot(int index) { Tolerance tol = Tolerance.Global; return GetContinuityAtKnot(index, tol); }
+
+    /// <summary>
+    /// The degree less the knot's multiplicity, counting the knots equal to it within
+    /// tolerance.EqualPoint.
+    /// </summary>
+    public unsafe int GetContinuityAtKnot(int index, Tolerance tolerance) { return Module1.splineContinuityAtKnot(GetImpObj(), index, tolerance.EqualPoint); }
 
     /// <summary>
     /// Reinterprets the wrapped pointer as the native spline type; not meaningful once the native

@@ -1,7 +1,6 @@
 namespace Teigha.GraphicsInterface
 {
   using System;
-  using Teigha.Core;
   using Teigha.Runtime;
 
   [Wrapper("OdGiGradientBackgroundTraits")]
