@@ -124,6 +124,15 @@ namespace Teigha.DatabaseServices
         {
             get { return m_id; }
         }
+
+        /// <summary>The ids a native id array holds, read when this is called.</summary>
+        internal static unsafe List<ObjectId> ListOf(OdDbObjectIdArray* ids)
+        {
+            List<ObjectId> list = new List<ObjectId>();
+            for (int i = 0; i < Module1.idArrayCount(ids); i++)
+                list.Add(new ObjectId(Module1.idArrayAt(ids, i)));
+            return list;
+        }
     }
 
     public struct IdPair

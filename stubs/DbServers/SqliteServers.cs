@@ -13,42 +13,46 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbFactory : DbProviderFactory
+    public sealed class OleDbFactory : QCStubs.SqliteServerFactory
     {
         public static readonly OleDbFactory Instance = new OleDbFactory();
 
-        public override DbConnection CreateConnection()
-        {
-            return new QCStubs.SqliteServerConnection(true);
-        }
-
-        public override DbDataAdapter CreateDataAdapter()
-        {
-            return new QCStubs.SqliteServerAdapter();
-        }
+        private OleDbFactory() : base(true) { }
     }
 }
 
 namespace System.Data.SqlClient
 {
-    public sealed class SqlClientFactory : DbProviderFactory
+    public sealed class SqlClientFactory : QCStubs.SqliteServerFactory
     {
         public static readonly SqlClientFactory Instance = new SqlClientFactory();
 
-        public override DbConnection CreateConnection()
-        {
-            return new QCStubs.SqliteServerConnection(false);
-        }
-
-        public override DbDataAdapter CreateDataAdapter()
-        {
-            return new QCStubs.SqliteServerAdapter();
-        }
+        private SqlClientFactory() : base(false) { }
     }
 }
 
 namespace QCStubs
 {
+    public abstract class SqliteServerFactory : DbProviderFactory
+    {
+        private bool jet;
+
+        protected SqliteServerFactory(bool pJet)
+        {
+            jet = pJet;
+        }
+
+        public override DbConnection CreateConnection()
+        {
+            return new SqliteServerConnection(jet);
+        }
+
+        public override DbDataAdapter CreateDataAdapter()
+        {
+            return new SqliteServerAdapter();
+        }
+    }
+
     class SqliteServerAdapter : DbDataAdapter
     {
     }

@@ -36,11 +36,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         public unsafe System.Collections.IEnumerator GetEnumerator()
         {
-            OdDbObjectIdArray* ids = Module1.polyFaceMeshVertices(GetImpObj());
-            System.Collections.Generic.List<ObjectId> list = new System.Collections.Generic.List<ObjectId>();
-            for (int i = 0; i < Module1.idArrayCount(ids); i++)
-                list.Add(new ObjectId(Module1.idArrayAt(ids, i)));
-            return list.GetEnumerator();
+            return ObjectId.ListOf(Module1.polyFaceMeshVertices(GetImpObj())).GetEnumerator();
         }
     }
 }

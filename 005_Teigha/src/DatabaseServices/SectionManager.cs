@@ -33,11 +33,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         public unsafe System.Collections.IEnumerator GetEnumerator()
         {
-            OdDbObjectIdArray* ids = Module1.sectionManagerSections(GetImpObj());
-            System.Collections.Generic.List<ObjectId> list = new System.Collections.Generic.List<ObjectId>();
-            for (int i = 0; i < Module1.idArrayCount(ids); i++)
-                list.Add(new ObjectId(Module1.idArrayAt(ids, i)));
-            return list.GetEnumerator();
+            return ObjectId.ListOf(Module1.sectionManagerSections(GetImpObj())).GetEnumerator();
         }
     }
 }
