@@ -41,16 +41,6 @@ namespace Teigha.Runtime
             get { return m_imp; }
         }
 
-        public bool AutoDelete
-        {
-            get { return m_autoDelete; }
-        }
-
-        public bool IsDisposed
-        {
-            get { return m_imp == IntPtr.Zero; }
-        }
-
         public unsafe void Dispose()
         {
             if (m_imp != IntPtr.Zero && m_autoDelete)
