@@ -11,11 +11,12 @@ using Xunit;
 public unsafe class TeighaTests
 {
     [Fact]
-    public void SummaryInfoMergesTheLegacyDictionaryOnce()
+    public void SummaryInfoMergesTheLegacyDictionaryIntoTheTable()
     {
         DatabaseSummaryInfoBuilder builder = new DatabaseSummaryInfoBuilder();
         builder.Title = "T";
         builder.CustomPropertyTable["table"] = "1";
+        builder.CustomPropertyTable["legacy"] = "0";
         builder.CustomProperties["legacy"] = "2";
         DatabaseSummaryInfo info = builder.ToDatabaseSummaryInfo();
         builder.Title = "changed";
@@ -23,8 +24,8 @@ public unsafe class TeighaTests
         Assert.Equal("1", custom["table"]);
         Assert.Equal("2", custom["legacy"]);
         Assert.Equal("T", new DatabaseSummaryInfoBuilder(info).Title);
-        // The legacy keys are added again, and the table already holds them.
-        Assert.Throws<ArgumentException>(() => builder.ToDatabaseSummaryInfo());
+        // A second call merges the same entries again.
+        Assert.Equal("2", new DatabaseSummaryInfoBuilder(builder.ToDatabaseSummaryInfo()).CustomPropertyTable["legacy"]);
         Assert.Equal(new[] { LightAttenuationType.kNone, LightAttenuationType.kInverseLinear, LightAttenuationType.kInverseSquare }, Light.AttenuationTypes);
     }
 

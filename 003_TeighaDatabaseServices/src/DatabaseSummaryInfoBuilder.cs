@@ -37,9 +37,9 @@ namespace Teigha.DatabaseServices
                 }
                 foreach (DictionaryEntry entry in m_legacy)
                 {
-                    // Add throws on a key already in the table; calling this twice re-adds every
-                    // legacy key and so throws.
-                    m_value.m_custom.Add((string)entry.Key, (string)entry.Value);
+                    // A legacy entry replaces a table entry of the same key, so calling this twice
+                    // merges the same entries again.
+                    m_value.m_custom[(string)entry.Key] = (string)entry.Value;
                 }
             }
             // Returns the held value; later edits through the builder do not change a copy already
