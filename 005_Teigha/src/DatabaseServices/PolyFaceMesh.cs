@@ -9,7 +9,7 @@ namespace Teigha.DatabaseServices
     /// Wrapper class for PolyFaceMesh entity
     /// </summary>
     [Wrapper("AcDbPolyFaceMesh")]
-    [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<PolygonMeshVertex>))]
+    [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<PolyFaceMesh>))]
     public partial class PolyFaceMesh : Entity, System.Collections.IEnumerable
     {
         /// <summary>

@@ -5,10 +5,10 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
     /// <summary>
-    /// The descriptor provider is parameterized with PolygonMeshVertex, not this class.
+    /// The descriptor provider is parameterized with this class.
     /// </summary>
     [Wrapper("AcDbPolyFaceMeshVertex")]
-    [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<PolygonMeshVertex>))]
+    [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<PolyFaceMeshVertex>))]
     public class PolyFaceMeshVertex : Vertex
     {
         /// <summary>
