@@ -60,9 +60,11 @@ public class WizardFlowTests
                 Assert.Equal(new[] { "English", "Espanol" }, languages.Items.Cast<object>().Select(o => o.ToString()));
                 Assert.Equal("Espanol", languages.Text);
 
-                // Back returns to the step before.
+                // Back returns to the step before, and again to the one before that.
                 QCFixture.Call(control, "back");
                 Assert.Equal(3, control.CurrentStepIndex);
+                QCFixture.Call(control, "back");
+                Assert.Equal(2, control.CurrentStepIndex);
 
                 // Finish removes the unpacked package.
                 QCFixture.Call(wizard, "wizardControl2_FinishButtonClick", control, System.EventArgs.Empty);
@@ -71,20 +73,26 @@ public class WizardFlowTests
         }
     }
 
-    [Fact]
-    public void AFileThatIsNotAZipEndsOnTheFinalStep()
+    /// <summary>A file that is not a zip fails when unpacked, a package without its database when that loads.</summary>
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void ABadPackageEndsOnTheFinalStep(bool notAZip)
     {
         using (QCFixture qc = new QCFixture())
         {
             qc.Register("MDB", "2");
-            string notZip = Path.Combine(qc.Folder, "notzip.zip");
-            File.WriteAllText(notZip, "not a zip");
+            string package = notAZip ? Path.Combine(qc.Folder, "notzip.zip") : qc.MakePackage(withDatabase: false);
+            if (notAZip)
+                File.WriteAllText(package, "not a zip");
             using (FrmWizard wizard = new FrmWizard())
             {
                 WizardControl control = QCFixture.Field<WizardControl>(wizard, "wizardControl2");
                 next(control);
-                QCFixture.Field<TextBox>(wizard, "txtPckFileName").Text = notZip;
+                QCFixture.Field<TextBox>(wizard, "txtPckFileName").Text = package;
                 next(control);
+                if (!notAZip)
+                    next(control);
                 Assert.Equal(control.WizardSteps.Count - 1, control.CurrentStepIndex);
                 Assert.Equal("The package is invalid.", QCFixture.Field<Label>(wizard, "lblFinished").Text);
                 Assert.False(control.BackButtonEnabled);

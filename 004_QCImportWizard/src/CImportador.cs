@@ -139,7 +139,8 @@ namespace QCImportWizard
         /// This works in two passes. The first picks new names for package drawings that clash with
         /// a target drawing, or that meet an over-long target name when the package name lacks the
         /// Z_QC_ prefix. The second renames the files and updates the component references. Throws
-        /// when the target BLOCOS folder is missing, which rolls the import back.
+        /// when the target BLOCOS folder is missing or a file can't be renamed, which rolls the
+        /// import back.
         /// </summary>
         private void renomeiaDwgs()
         {
@@ -185,6 +186,8 @@ namespace QCImportWizard
                     }
                     catch (Exception)
                     {
+                        // References must not switch to a name whose file was not renamed.
+                        throw;
                     }
                 }
 

@@ -89,18 +89,20 @@ namespace QCImportWizard
                 Directory.CreateDirectory(pathPackage);
 
                 //realiza o unzip dos arquivos
-                ZipFile zip = ZipFile.Read(pathOriginal);   
-                // The trailing separator keeps a sibling such as "temp2" from passing the prefix
-                // test for "temp".
-                string basePath = Path.GetFullPath(pathPackage).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                // Every entry is checked before anything is written, so one bad entry aborts the
-                // whole extraction.
-                foreach (ZipEntry entry in zip)
+                using (ZipFile zip = ZipFile.Read(pathOriginal))
                 {
-                    if (!isInsideFolder(basePath, entry.FileName))
-                        throw new UnableUnzipFileException();
+                    // The trailing separator keeps a sibling such as "temp2" from passing the prefix
+                    // test for "temp".
+                    string basePath = Path.GetFullPath(pathPackage).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    // Every entry is checked before anything is written, so one bad entry aborts the
+                    // whole extraction.
+                    foreach (ZipEntry entry in zip)
+                    {
+                        if (!isInsideFolder(basePath, entry.FileName))
+                            throw new UnableUnzipFileException();
+                    }
+                    zip.ExtractAll(pathPackage, ExtractExistingFileAction.OverwriteSilently);
                 }
-                zip.ExtractAll(pathPackage, ExtractExistingFileAction.OverwriteSilently);
             }
             catch (Exception)
             {
@@ -144,12 +146,15 @@ namespace QCImportWizard
             {
                 CDatabase db = getPackageDatabase();
 
+                // A database loaded before is closed before it is replaced.
+                if (packQc != null)
+                    packQc.dispose();
                 packQc = new CDatabaseQC(db);
                 packQc.load();
             }
             catch (Exception)
             {
-                
+                throw new PackageNotLoadedException();
             }
         }
 

@@ -33,6 +33,8 @@ namespace QCImportWizard
                 switch ((Telas)wizardControl2.CurrentStepIndex)
                 {
                     case Telas.Inicio:
+                        if (_databaseQC != null)
+                            _databaseQC.dispose();
                         _databaseQC = new CDatabaseQC(_registro.getDatabaseLocal());
                         setCursorWait();
                         _databaseQC.load();
@@ -135,6 +137,8 @@ namespace QCImportWizard
 
         private void  carregaCombosInfo()
         {
+            cbStandard.Items.Clear();
+            cmbBoxLangs.Items.Clear();
             foreach ( ENorma tNorma in  _databaseQC.Normas.Values)
             {
                 cbStandard.Items.Add(tNorma);
@@ -161,6 +165,8 @@ namespace QCImportWizard
         public void carregaPacote()
         {
              // The package is unpacked before its information is read.
+             if (_package != null)
+                 _package.dispose();
              _package = new CPacote(txtPckFileName.Text);
              _package.descompact();
              _package.loadInfoPackage();
@@ -407,9 +413,11 @@ namespace QCImportWizard
 
         private void wizardControl2_BackButtonClick(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // telaAtual holds the step on which Next was last pressed, so telaAtual + 1 is the
-            // step being left, and each case prepares the buttons for the step before it.
+            // telaAtual holds the step before the current one (set by Next, stepped back here), so
+            // telaAtual + 1 is the step being left, and each case prepares the buttons for the
+            // step before it.
             wizardControl2.CurrentStepIndex = (int)telaAtual + 1;
+            telaAtual--;
             // Casting the step index to Telas assumes the enum values follow the order of
             // WizardSteps.
             switch ((Telas)wizardControl2.CurrentStepIndex)
