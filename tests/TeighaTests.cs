@@ -31,7 +31,7 @@ public unsafe class TeighaTests
 
     static DataCell cell(long value)
     {
-        OdDbDataCell* native = Module1.create<OdDbDataCell>();
+        OdDbDataCell* native = NativeEngine.create<OdDbDataCell>();
         native->value = value;
         return new DataCell(new IntPtr(native), true);
     }
@@ -45,7 +45,7 @@ public unsafe class TeighaTests
     public void DataCellCollectionIsAnIListOfCopies()
     {
         DataCellCollection cells = (DataCellCollection)typeof(DataCellCollection).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(bool) }, null)
-            .Invoke(new object[] { new IntPtr(Module1.create<DataCellArrayImpl>()), true });
+            .Invoke(new object[] { new IntPtr(NativeEngine.create<DataCellArrayImpl>()), true });
         IList list = cells;
         for (long i = 1; i <= 5; i++)
             Assert.Equal((int)i - 1, list.Add(cell(i * 10)));
@@ -85,7 +85,7 @@ public unsafe class TeighaTests
     [Fact]
     public void RowsAndHyperLinksEnumerateWithinBounds()
     {
-        OdDbTable* native = Module1.create<OdDbTable>();
+        OdDbTable* native = NativeEngine.create<OdDbTable>();
         native->numRows = 2;
         Table table = new Table(new IntPtr(native), true);
         Assert.Equal(2, table.Rows.Count);
@@ -107,14 +107,14 @@ public unsafe class TeighaTests
     static OdDbObjectIdArray ids(params long[] values)
     {
         OdDbObjectIdArray array = new OdDbObjectIdArray();
-        Module1.setIds(&array, values.Select(v => new ObjectId(new IntPtr(v))).ToArray());
+        NativeEngine.setIds(&array, values.Select(v => new ObjectId(new IntPtr(v))).ToArray());
         return array;
     }
 
     [Fact]
     public void IdEnumerationsWalkTheNativeArrays()
     {
-        OdDbIdMappingIter* iter = Module1.create<OdDbIdMappingIter>();
+        OdDbIdMappingIter* iter = NativeEngine.create<OdDbIdMappingIter>();
         OdDbObjectIdArray pairs = ids(1, 101, 2, 102);
         iter->count = 2;
         iter->pairs = pairs.ids;
@@ -130,10 +130,10 @@ public unsafe class TeighaTests
         Assert.True(mapping.MoveNext());
         Assert.Equal(new IntPtr(1), ((IdPair)mapping.Current).Key.OldIdPtr);
 
-        OdDbPolyFaceMesh* mesh = Module1.create<OdDbPolyFaceMesh>();
+        OdDbPolyFaceMesh* mesh = NativeEngine.create<OdDbPolyFaceMesh>();
         mesh->vertices = ids(7, 8);
         Assert.Equal(new[] { new IntPtr(7), new IntPtr(8) }, new PolyFaceMesh(new IntPtr(mesh), true).Cast<ObjectId>().Select(i => i.OldIdPtr));
-        OdDbSectionManager* manager = Module1.create<OdDbSectionManager>();
+        OdDbSectionManager* manager = NativeEngine.create<OdDbSectionManager>();
         manager->sections = ids(9);
         Assert.Equal(new[] { new IntPtr(9) }, new SectionManager(new IntPtr(manager), true).Cast<ObjectId>().Select(i => i.OldIdPtr));
     }
@@ -141,13 +141,13 @@ public unsafe class TeighaTests
     [Fact]
     public void PointAndVisualStyleRoundTripThroughTheEngine()
     {
-        DBPoint point = new DBPoint(new IntPtr(Module1.create<OdDbPoint>()), true);
+        DBPoint point = new DBPoint(new IntPtr(NativeEngine.create<OdDbPoint>()), true);
         point.EcsRotation = 1.5;
         point.Thickness = 2.5;
         Assert.Equal(1.5, point.EcsRotation);
         Assert.Equal(2.5, point.Thickness);
 
-        DBVisualStyle visualStyle = DBVisualStyle.Create(new IntPtr(Module1.create<OdDbVisualStyle>()), true);
+        DBVisualStyle visualStyle = DBVisualStyle.Create(new IntPtr(NativeEngine.create<OdDbVisualStyle>()), true);
         DisplayStyle display = new DisplayStyle();
         display.GetImpObj()->brightness = 0.75;
         visualStyle.DisplayStyle = display;
@@ -172,12 +172,12 @@ public unsafe class TeighaTests
 
     class TestGripOverrule : GripOverrule
     {
-        public TestGripOverrule() : base(new IntPtr(Module1.create<GripOverruleImpl>()), true) { }
+        public TestGripOverrule() : base(new IntPtr(NativeEngine.create<GripOverruleImpl>()), true) { }
     }
 
     class TestGeometryOverrule : GeometryOverrule
     {
-        public TestGeometryOverrule() : base(new IntPtr(Module1.create<GeometryOverruleImpl>()), true) { }
+        public TestGeometryOverrule() : base(new IntPtr(NativeEngine.create<GeometryOverruleImpl>()), true) { }
     }
 
     [Fact]
@@ -186,13 +186,13 @@ public unsafe class TeighaTests
         TestGripOverrule grip = new TestGripOverrule();
         grip.SetIdFilter(new[] { new ObjectId(new IntPtr(4)), new ObjectId(new IntPtr(5)) });
         OdDbObjectIdArray* filter = &((GripOverruleImpl*)grip.UnmanagedObject)->filter;
-        Assert.Equal(2, Module1.idArrayCount(filter));
-        Assert.Equal(new IntPtr(5), Module1.idArrayAt(filter, 1));
+        Assert.Equal(2, NativeEngine.idArrayCount(filter));
+        Assert.Equal(new IntPtr(5), NativeEngine.idArrayAt(filter, 1));
 
         TestGeometryOverrule geometry = new TestGeometryOverrule();
         geometry.SetIdFilter(new[] { new ObjectId(new IntPtr(6)) });
         geometry.SetIdFilter(new ObjectId[0]);
-        Assert.Equal(0, Module1.idArrayCount(&((GeometryOverruleImpl*)geometry.UnmanagedObject)->filter));
+        Assert.Equal(0, NativeEngine.idArrayCount(&((GeometryOverruleImpl*)geometry.UnmanagedObject)->filter));
     }
 
     [Fact]
@@ -212,10 +212,10 @@ public unsafe class TeighaTests
     [Fact]
     public void SplineContinuityAndClone()
     {
-        OdGeSplineEnt2d* native = Module1.create<OdGeSplineEnt2d>();
+        OdGeSplineEnt2d* native = NativeEngine.create<OdGeSplineEnt2d>();
         native->degree = 3;
         native->numKnots = 6;
-        native->knots = (double*)Module1.alloc(6 * sizeof(double));
+        native->knots = (double*)NativeEngine.alloc(6 * sizeof(double));
         double[] knots = { 0, 0, 1, 1 + 1e-11, 2, 3 };
         for (int i = 0; i < 6; i++)
             native->knots[i] = knots[i];

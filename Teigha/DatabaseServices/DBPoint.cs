@@ -25,14 +25,14 @@ namespace Teigha.DatabaseServices
         {
             // Both values are read and written on the native point directly; nothing is cached
             // here.
-            get { return Module1.ply(GetImpObj()); }
-            set { Module1.plz(GetImpObj(), value); }
+            get { return NativeEngine.pointEcsRotation(GetImpObj()); }
+            set { NativeEngine.setPointEcsRotation(GetImpObj(), value); }
         }
 
         public unsafe double Thickness
         {
-            get { return Module1.plu(GetImpObj()); }
-            set { Module1.plv(GetImpObj(), value); }
+            get { return NativeEngine.pointThickness(GetImpObj()); }
+            set { NativeEngine.setPointThickness(GetImpObj(), value); }
         }
     }
 }

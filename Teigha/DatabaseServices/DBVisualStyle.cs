@@ -33,7 +33,7 @@ namespace Teigha.DatabaseServices
                 // Builds a fresh style first, then copies the native style's current values into
                 // it.
                 Teigha.GraphicsInterface.DisplayStyle style = new Teigha.GraphicsInterface.DisplayStyle();
-                Module1.pgh(style.GetImpObj(), Module1.pgd(GetImpObj()));
+                NativeEngine.copyDisplayStyle(style.GetImpObj(), NativeEngine.visualStyleDisplayStyle(GetImpObj()));
                 IntPtr pointer = new IntPtr((void*)style.GetImpObj());
                 // Returned with autoDelete false, so this wrapper does not free the native memory
                 // it points to.
@@ -43,7 +43,7 @@ namespace Teigha.DatabaseServices
             {
                 // The setter passes the given style to the native object; a null value throws on
                 // GetImpObj.
-                Module1.pgc(GetImpObj(), value.GetImpObj());
+                NativeEngine.setVisualStyleDisplayStyle(GetImpObj(), value.GetImpObj());
             }
         }
 
@@ -54,7 +54,7 @@ namespace Teigha.DatabaseServices
                 // Same pattern as DisplayStyle: create a fresh edge style, then copy the current
                 // values into it.
                 Teigha.GraphicsInterface.EdgeStyle style = new Teigha.GraphicsInterface.EdgeStyle();
-                Module1.ohy(style.GetImpObj(), Module1.pgb(GetImpObj()));
+                NativeEngine.copyEdgeStyle(style.GetImpObj(), NativeEngine.visualStyleEdgeStyle(GetImpObj()));
                 IntPtr pointer = new IntPtr((void*)style.GetImpObj());
                 // Returned with autoDelete false, so disposing this wrapper leaves the native
                 // memory alone.
@@ -62,7 +62,7 @@ namespace Teigha.DatabaseServices
             }
             set
             {
-                Module1.pga(GetImpObj(), value.GetImpObj());
+                NativeEngine.setVisualStyleEdgeStyle(GetImpObj(), value.GetImpObj());
             }
         }
 
@@ -72,13 +72,13 @@ namespace Teigha.DatabaseServices
             {
                 // Same pattern again for faces: fresh style, copy, then wrap without ownership.
                 Teigha.GraphicsInterface.FaceStyle style = new Teigha.GraphicsInterface.FaceStyle();
-                Module1.pgg(style.GetImpObj(), Module1.pfz(GetImpObj()));
+                NativeEngine.copyFaceStyle(style.GetImpObj(), NativeEngine.visualStyleFaceStyle(GetImpObj()));
                 IntPtr pointer = new IntPtr((void*)style.GetImpObj());
                 return new Teigha.GraphicsInterface.FaceStyle(pointer, false);
             }
             set
             {
-                Module1.pfy(GetImpObj(), value.GetImpObj());
+                NativeEngine.setVisualStyleFaceStyle(GetImpObj(), value.GetImpObj());
             }
         }
 
@@ -88,11 +88,11 @@ namespace Teigha.DatabaseServices
             {
                 // The native type enum is cast directly, so both enums must keep the same
                 // numbering.
-                return (Teigha.GraphicsInterface.VisualStyleType)Module1.pfx(GetImpObj());
+                return (Teigha.GraphicsInterface.VisualStyleType)NativeEngine.visualStyleType(GetImpObj());
             }
             set
             {
-                Module1.pfw(GetImpObj(), (OdGiVisualStyle.Type)value);
+                NativeEngine.setVisualStyleType(GetImpObj(), (OdGiVisualStyle.Type)value);
             }
         }
     }

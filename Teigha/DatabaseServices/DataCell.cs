@@ -30,7 +30,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         internal static unsafe DataCell CopyFromUnmanagedObject(IntPtr unmanagedPointer)
         {
-            return new DataCell(new IntPtr(Module1.copy(unmanagedPointer.ToPointer())), true);
+            return new DataCell(new IntPtr(NativeEngine.copy(unmanagedPointer.ToPointer())), true);
         }
     }
 }

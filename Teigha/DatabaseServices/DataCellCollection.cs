@@ -10,12 +10,12 @@ namespace Teigha.DatabaseServices
     {
         public unsafe int Count
         {
-            get { return Module1.cellArrayCount(GetImpObj()); }
+            get { return NativeEngine.cellArrayCount(GetImpObj()); }
         }
 
         public unsafe DataCell this[int index]
         {
-            get { return DataCell.CopyFromUnmanagedObject(new IntPtr(*Module1.iss(GetImpObj(), (uint)index))); }
+            get { return DataCell.CopyFromUnmanagedObject(new IntPtr(*NativeEngine.cellArrayAt(GetImpObj(), (uint)index))); }
             set
             {
                 RemoveAt(index);
@@ -34,7 +34,7 @@ namespace Teigha.DatabaseServices
             int count = Count;
             for (int i = 0; i < count; i++)
             {
-                if (Module1.cellEquals(*Module1.iss(GetImpObj(), (uint)i), value.GetImpObj()))
+                if (NativeEngine.cellEquals(*NativeEngine.cellArrayAt(GetImpObj(), (uint)i), value.GetImpObj()))
                     return i;
             }
             return -1;
@@ -42,7 +42,7 @@ namespace Teigha.DatabaseServices
 
         public unsafe void Insert(int index, DataCell value)
         {
-            Module1.cellArrayInsert(GetImpObj(), index, value.GetImpObj());
+            NativeEngine.cellArrayInsert(GetImpObj(), index, value.GetImpObj());
         }
 
         public void Remove(DataCell value)
@@ -54,7 +54,7 @@ namespace Teigha.DatabaseServices
 
         public unsafe void RemoveAt(int index)
         {
-            Module1.cellArrayRemoveAt(GetImpObj(), index);
+            NativeEngine.cellArrayRemoveAt(GetImpObj(), index);
         }
 
         public void Clear()

@@ -42,7 +42,7 @@ namespace Teigha.DatabaseServices
 					// Each read yields a copy built from the native element at the current slot,
 					// not a live reference.
 					return DataCell.CopyFromUnmanagedObject(
-					new IntPtr(*(Int64*)Module1.iss(m_col.GetImpObj(), (uint)i)));
+					new IntPtr(*(Int64*)NativeEngine.cellArrayAt(m_col.GetImpObj(), (uint)i)));
 				}
 				throw new System.InvalidOperationException();
 			}

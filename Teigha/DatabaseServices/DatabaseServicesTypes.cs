@@ -129,8 +129,8 @@ namespace Teigha.DatabaseServices
         internal static unsafe List<ObjectId> ListOf(OdDbObjectIdArray* ids)
         {
             List<ObjectId> list = new List<ObjectId>();
-            for (int i = 0; i < Module1.idArrayCount(ids); i++)
-                list.Add(new ObjectId(Module1.idArrayAt(ids, i)));
+            for (int i = 0; i < NativeEngine.idArrayCount(ids); i++)
+                list.Add(new ObjectId(NativeEngine.idArrayAt(ids, i)));
             return list;
         }
     }

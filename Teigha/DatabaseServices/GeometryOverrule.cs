@@ -26,7 +26,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         public sealed override unsafe void SetIdFilter(ObjectId[] ids)
         {
-            Module1.ivk((GeometryOverruleImpl*)GetImpObj(), ids);
+            NativeEngine.setGeometryOverruleIdFilter((GeometryOverruleImpl*)GetImpObj(), ids);
         }
     }
 }

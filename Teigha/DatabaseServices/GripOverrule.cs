@@ -32,7 +32,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         public sealed override unsafe void SetIdFilter(ObjectId[] ids)
         {
-            Module1.iun((GripOverruleImpl*)GetImpObj(), ids);
+            NativeEngine.setGripOverruleIdFilter((GripOverruleImpl*)GetImpObj(), ids);
         }
     }
 }

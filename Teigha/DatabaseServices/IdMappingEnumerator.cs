@@ -28,7 +28,7 @@ namespace Teigha.DatabaseServices
     {
       bool start = m_bBeforeFirst;
       m_bBeforeFirst = false;
-      return Module1.idMappingMove(GetImpObj(), start);
+      return NativeEngine.idMappingMove(GetImpObj(), start);
     }
 
     public void Reset()
@@ -44,7 +44,7 @@ namespace Teigha.DatabaseServices
       get
       {
         IntPtr key, value;
-        if (m_bBeforeFirst || !Module1.idMappingPair(GetImpObj(), out key, out value))
+        if (m_bBeforeFirst || !NativeEngine.idMappingPair(GetImpObj(), out key, out value))
           throw new InvalidOperationException();
         return new IdPair(new ObjectId(key), new ObjectId(value));
       }

@@ -36,7 +36,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         public unsafe System.Collections.IEnumerator GetEnumerator()
         {
-            return ObjectId.ListOf(Module1.polyFaceMeshVertices(GetImpObj())).GetEnumerator();
+            return ObjectId.ListOf(NativeEngine.polyFaceMeshVertices(GetImpObj())).GetEnumerator();
         }
     }
 }

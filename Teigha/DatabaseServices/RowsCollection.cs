@@ -74,7 +74,7 @@ namespace Teigha.DatabaseServices
 
         public unsafe int Count
         {
-            get { return Module1.tableNumRows(m_table.GetImpObj()); }
+            get { return NativeEngine.tableNumRows(m_table.GetImpObj()); }
         }
 
         public IEnumerator<Row> GetEnumerator()

@@ -33,7 +33,7 @@ namespace Teigha.DatabaseServices
         /// </summary>
         public unsafe System.Collections.IEnumerator GetEnumerator()
         {
-            return ObjectId.ListOf(Module1.sectionManagerSections(GetImpObj())).GetEnumerator();
+            return ObjectId.ListOf(NativeEngine.sectionManagerSections(GetImpObj())).GetEnumerator();
         }
     }
 }

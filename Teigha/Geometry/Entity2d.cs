@@ -28,7 +28,7 @@ namespace Teigha.Geometry
     /// </summary>
     public unsafe object Clone()
     {
-      IntPtr copy = new IntPtr(Module1.copy(UnmanagedObject.ToPointer()));
+      IntPtr copy = new IntPtr(NativeEngine.copy(UnmanagedObject.ToPointer()));
       return Activator.CreateInstance(GetType(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public,
         null, new object[] { copy, true }, null);
     }

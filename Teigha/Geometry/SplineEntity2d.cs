@@ -18,7 +18,7 @@ namespace Teigha.Geometry
     /// The degree less the knot's multiplicity, counting the knots equal to it within
     /// tolerance.EqualPoint.
     /// </summary>
-    public unsafe int GetContinuityAtKnot(int index, Tolerance tolerance) { return Module1.splineContinuityAtKnot(GetImpObj(), index, tolerance.EqualPoint); }
+    public unsafe int GetContinuityAtKnot(int index, Tolerance tolerance) { return NativeEngine.splineContinuityAtKnot(GetImpObj(), index, tolerance.EqualPoint); }
 
     /// <summary>
     /// Reinterprets the wrapped pointer as the native spline type; not meaningful once the native

@@ -31,7 +31,7 @@ namespace Teigha.GraphicsInterface
     [Wrapper("OdGiDisplayStyle")]
     public class DisplayStyle : DisposableWrapper
     {
-        public unsafe DisplayStyle() : base(new IntPtr(Module1.create<OdGiDisplayStyle>()), true) { }
+        public unsafe DisplayStyle() : base(new IntPtr(NativeEngine.create<OdGiDisplayStyle>()), true) { }
 
         internal DisplayStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
@@ -44,7 +44,7 @@ namespace Teigha.GraphicsInterface
     [Wrapper("OdGiEdgeStyle")]
     public class EdgeStyle : DisposableWrapper
     {
-        public unsafe EdgeStyle() : base(new IntPtr(Module1.create<OdGiEdgeStyle>()), true) { }
+        public unsafe EdgeStyle() : base(new IntPtr(NativeEngine.create<OdGiEdgeStyle>()), true) { }
 
         internal EdgeStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
@@ -57,7 +57,7 @@ namespace Teigha.GraphicsInterface
     [Wrapper("OdGiFaceStyle")]
     public class FaceStyle : DisposableWrapper
     {
-        public unsafe FaceStyle() : base(new IntPtr(Module1.create<OdGiFaceStyle>()), true) { }
+        public unsafe FaceStyle() : base(new IntPtr(NativeEngine.create<OdGiFaceStyle>()), true) { }
 
         internal FaceStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 

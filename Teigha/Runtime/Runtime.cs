@@ -44,7 +44,7 @@ namespace Teigha.Runtime
         public unsafe void Dispose()
         {
             if (m_imp != IntPtr.Zero && m_autoDelete)
-                Module1.free(m_imp.ToPointer());
+                NativeEngine.free(m_imp.ToPointer());
             m_imp = IntPtr.Zero;
         }
     }

@@ -1,8 +1,8 @@
 // Stand-in for the native drawing-database engine behind the TD_Mgd wrappers, which is not here.
 // It is compiled into TD_Mgd and keeps its objects in native memory (Marshal.AllocHGlobal): the
-// native types the wrappers point at, and the Module1 functions the wrappers call. A value that is
-// set reads back, an array holds its cells, a style copy copies, an id filter is kept. Only the
-// types that a wrapper reads have fields; the others are opaque.
+// native types the wrappers point at, and the NativeEngine functions the wrappers call. A value
+// that is set reads back, an array holds its cells, a style copy copies, an id filter is kept. Only
+// the types that a wrapper reads have fields; the others are opaque.
 using System;
 using System.Runtime.InteropServices;
 using Teigha.DatabaseServices;
@@ -166,7 +166,7 @@ internal unsafe struct OdGeSplineEnt2d
     public double* knots;
 }
 
-internal static unsafe class Module1
+internal static unsafe class NativeEngine
 {
     /// <summary>A zeroed native block; its size is kept just before it, so it can be copied.</summary>
     internal static void* alloc(int size)
@@ -198,24 +198,24 @@ internal static unsafe class Module1
     }
 
     // DBPoint
-    internal static double ply(OdDbPoint* point) { return point->ecsRotation; }
-    internal static void plz(OdDbPoint* point, double value) { point->ecsRotation = value; }
-    internal static double plu(OdDbPoint* point) { return point->thickness; }
-    internal static void plv(OdDbPoint* point, double value) { point->thickness = value; }
+    internal static double pointEcsRotation(OdDbPoint* point) { return point->ecsRotation; }
+    internal static void setPointEcsRotation(OdDbPoint* point, double value) { point->ecsRotation = value; }
+    internal static double pointThickness(OdDbPoint* point) { return point->thickness; }
+    internal static void setPointThickness(OdDbPoint* point, double value) { point->thickness = value; }
 
     // DBVisualStyle: the getters give the style held inside, the copiers copy one style onto
     // another, the setters copy the given style in.
-    internal static OdGiDisplayStyle* pgd(OdDbVisualStyle* style) { return &style->display; }
-    internal static void pgh(OdGiDisplayStyle* target, OdGiDisplayStyle* source) { *target = *source; }
-    internal static void pgc(OdDbVisualStyle* style, OdGiDisplayStyle* value) { style->display = *value; }
-    internal static OdGiEdgeStyle* pgb(OdDbVisualStyle* style) { return &style->edge; }
-    internal static void ohy(OdGiEdgeStyle* target, OdGiEdgeStyle* source) { *target = *source; }
-    internal static void pga(OdDbVisualStyle* style, OdGiEdgeStyle* value) { style->edge = *value; }
-    internal static OdGiFaceStyle* pfz(OdDbVisualStyle* style) { return &style->face; }
-    internal static void pgg(OdGiFaceStyle* target, OdGiFaceStyle* source) { *target = *source; }
-    internal static void pfy(OdDbVisualStyle* style, OdGiFaceStyle* value) { style->face = *value; }
-    internal static OdGiVisualStyle.Type pfx(OdDbVisualStyle* style) { return style->type; }
-    internal static void pfw(OdDbVisualStyle* style, OdGiVisualStyle.Type value) { style->type = value; }
+    internal static OdGiDisplayStyle* visualStyleDisplayStyle(OdDbVisualStyle* style) { return &style->display; }
+    internal static void copyDisplayStyle(OdGiDisplayStyle* target, OdGiDisplayStyle* source) { *target = *source; }
+    internal static void setVisualStyleDisplayStyle(OdDbVisualStyle* style, OdGiDisplayStyle* value) { style->display = *value; }
+    internal static OdGiEdgeStyle* visualStyleEdgeStyle(OdDbVisualStyle* style) { return &style->edge; }
+    internal static void copyEdgeStyle(OdGiEdgeStyle* target, OdGiEdgeStyle* source) { *target = *source; }
+    internal static void setVisualStyleEdgeStyle(OdDbVisualStyle* style, OdGiEdgeStyle* value) { style->edge = *value; }
+    internal static OdGiFaceStyle* visualStyleFaceStyle(OdDbVisualStyle* style) { return &style->face; }
+    internal static void copyFaceStyle(OdGiFaceStyle* target, OdGiFaceStyle* source) { *target = *source; }
+    internal static void setVisualStyleFaceStyle(OdDbVisualStyle* style, OdGiFaceStyle* value) { style->face = *value; }
+    internal static OdGiVisualStyle.Type visualStyleType(OdDbVisualStyle* style) { return style->type; }
+    internal static void setVisualStyleType(OdDbVisualStyle* style, OdGiVisualStyle.Type value) { style->type = value; }
 
     // Id arrays and overrule filters
     internal static void setIds(OdDbObjectIdArray* array, ObjectId[] ids)
@@ -228,11 +228,11 @@ internal static unsafe class Module1
             array->ids[i] = ids[i].OldIdPtr;
     }
 
-    internal static void iun(GripOverruleImpl* overrule, ObjectId[] ids) { setIds(&overrule->filter, ids); }
-    internal static void ivk(GeometryOverruleImpl* overrule, ObjectId[] ids) { setIds(&overrule->filter, ids); }
+    internal static void setGripOverruleIdFilter(GripOverruleImpl* overrule, ObjectId[] ids) { setIds(&overrule->filter, ids); }
+    internal static void setGeometryOverruleIdFilter(GeometryOverruleImpl* overrule, ObjectId[] ids) { setIds(&overrule->filter, ids); }
 
     // Data cell arrays: the array owns a copy of every cell put in it.
-    internal static OdDbDataCell** iss(DataCellArrayImpl* array, uint index)
+    internal static OdDbDataCell** cellArrayAt(DataCellArrayImpl* array, uint index)
     {
         if (index >= array->count)
             throw new ArgumentOutOfRangeException("index");
