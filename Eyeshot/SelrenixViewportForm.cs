@@ -41,11 +41,8 @@ namespace Eyeshot
             ((System.ComponentModel.ISupportInitialize)(m_Viewport)).BeginInit();
             this.SuspendLayout();
 
-            Viewport vp1 = new Viewport();
-            m_Viewport.Viewports.Add(vp1);
-            m_Viewport.AmbientLight = System.Drawing.Color.FromArgb(((int)(((byte)(50)))),
-                ((int)(((byte)(50)))),
-                ((int)(((byte)(50)))));
+            m_Viewport.Viewports.Add(new Viewport());
+            m_Viewport.AmbientLight = System.Drawing.Color.FromArgb(50, 50, 50);
             m_Viewport.Anchor = System.Windows.Forms.AnchorStyles.Top |
                                  System.Windows.Forms.AnchorStyles.Bottom |
                                  System.Windows.Forms.AnchorStyles.Left |
@@ -88,8 +85,7 @@ namespace Eyeshot
         /// </summary>
         public unsafe WindowWrapper(HWND__* handle)
         {
-            IntPtr refvar_hwnd = new IntPtr(handle);
-            this.hwnd = refvar_hwnd;
+            this.hwnd = new IntPtr(handle);
         }
         public virtual IntPtr Handle
         {

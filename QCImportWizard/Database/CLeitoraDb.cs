@@ -431,8 +431,7 @@ namespace QCImportWizard.Database
 
             if (ds.Tables[0].Columns.Contains(pColuna))
             {
-                int i = ds.Tables[0].Columns[pColuna].MaxLength;
-                return i;
+                return ds.Tables[0].Columns[pColuna].MaxLength;
             }
         
             return 0;

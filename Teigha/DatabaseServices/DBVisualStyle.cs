@@ -34,10 +34,9 @@ namespace Teigha.DatabaseServices
                 // it.
                 Teigha.GraphicsInterface.DisplayStyle style = new Teigha.GraphicsInterface.DisplayStyle();
                 NativeEngine.copyDisplayStyle(style.GetImpObj(), NativeEngine.visualStyleDisplayStyle(GetImpObj()));
-                IntPtr pointer = new IntPtr((void*)style.GetImpObj());
                 // Returned with autoDelete false, so this wrapper does not free the native memory
                 // it points to.
-                return new Teigha.GraphicsInterface.DisplayStyle(pointer, false);
+                return new Teigha.GraphicsInterface.DisplayStyle(new IntPtr(style.GetImpObj()), false);
             }
             set
             {
@@ -55,10 +54,9 @@ namespace Teigha.DatabaseServices
                 // values into it.
                 Teigha.GraphicsInterface.EdgeStyle style = new Teigha.GraphicsInterface.EdgeStyle();
                 NativeEngine.copyEdgeStyle(style.GetImpObj(), NativeEngine.visualStyleEdgeStyle(GetImpObj()));
-                IntPtr pointer = new IntPtr((void*)style.GetImpObj());
                 // Returned with autoDelete false, so disposing this wrapper leaves the native
                 // memory alone.
-                return new Teigha.GraphicsInterface.EdgeStyle(pointer, false);
+                return new Teigha.GraphicsInterface.EdgeStyle(new IntPtr(style.GetImpObj()), false);
             }
             set
             {
@@ -73,8 +71,7 @@ namespace Teigha.DatabaseServices
                 // Same pattern again for faces: fresh style, copy, then wrap without ownership.
                 Teigha.GraphicsInterface.FaceStyle style = new Teigha.GraphicsInterface.FaceStyle();
                 NativeEngine.copyFaceStyle(style.GetImpObj(), NativeEngine.visualStyleFaceStyle(GetImpObj()));
-                IntPtr pointer = new IntPtr((void*)style.GetImpObj());
-                return new Teigha.GraphicsInterface.FaceStyle(pointer, false);
+                return new Teigha.GraphicsInterface.FaceStyle(new IntPtr(style.GetImpObj()), false);
             }
             set
             {

@@ -38,11 +38,10 @@ namespace Teigha.DatabaseServices
 				// returning a stale cell.
 				if (m_i != -1 && m_i < m_col.Count)
 				{
-					int i = m_i;
 					// Each read yields a copy built from the native element at the current slot,
 					// not a live reference.
 					return DataCell.CopyFromUnmanagedObject(
-					new IntPtr(*(Int64*)NativeEngine.cellArrayAt(m_col.GetImpObj(), (uint)i)));
+					new IntPtr(*NativeEngine.cellArrayAt(m_col.GetImpObj(), (uint)m_i)));
 				}
 				throw new System.InvalidOperationException();
 			}

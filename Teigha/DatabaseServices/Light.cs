@@ -11,16 +11,16 @@ namespace Teigha.DatabaseServices
     [Wrapper("OdDbLight")]
     public class Light : Entity
     {
-        public static IList<Teigha.DatabaseServices.LightAttenuationType> AttenuationTypes
+        public static IList<LightAttenuationType> AttenuationTypes
         {
             get
             {
                 // A new list is built on every read, so callers may modify it without affecting
                 // later reads.
-                List<Teigha.DatabaseServices.LightAttenuationType> lt = new List<Teigha.DatabaseServices.LightAttenuationType>(3);
-                lt.Add(Teigha.DatabaseServices.LightAttenuationType.kNone);
-                lt.Add(Teigha.DatabaseServices.LightAttenuationType.kInverseLinear);
-                lt.Add(Teigha.DatabaseServices.LightAttenuationType.kInverseSquare);
+                List<LightAttenuationType> lt = new List<LightAttenuationType>(3);
+                lt.Add(LightAttenuationType.kNone);
+                lt.Add(LightAttenuationType.kInverseLinear);
+                lt.Add(LightAttenuationType.kInverseSquare);
 
                 return lt;
             }

@@ -12,7 +12,7 @@ namespace Teigha.Geometry
     /// Uses Tolerance.Global, read at call time, so the result follows whatever global tolerance is
     /// current.
     /// </summary>
-    public int GetContinuityAtKnot(int index) { Tolerance tol = Tolerance.Global; return GetContinuityAtKnot(index, tol); }
+    public int GetContinuityAtKnot(int index) { return GetContinuityAtKnot(index, Tolerance.Global); }
 
     /// <summary>
     /// The degree less the knot's multiplicity, counting the knots equal to it within
