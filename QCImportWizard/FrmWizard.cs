@@ -13,7 +13,7 @@ namespace QCImportWizard
         private CRegistro _registro;
         private CMensagens _mensagens;
         private BackgroundWorker _workerImp;
-        private Telas telaAtual = 0;
+        private Telas telaAtual = Telas.Inicio;
         bool bAtualizando = false;
 
         public FrmWizard()
@@ -47,7 +47,7 @@ namespace QCImportWizard
                     case Telas.InfoPacote:
                         // This repaints the item step before the package database loads and the
                         // tree is built.
-                        wizardControl2.WizardSteps[3].Update();
+                        wizardControl2.WizardSteps[(int)Telas.EscolhaItens].Update();
                         _package.loadDatabase();
                         CMontadoraTree montadoraTree = new CMontadoraTree(_package.QC, trvComponents, _mensagens);
                         montadoraTree.montaTree();
@@ -195,27 +195,27 @@ namespace QCImportWizard
             wizardControl2.FinishButtonText = _mensagens.getMessage(TipoMensagens.Buttons.Finish);
             wizardControl2.BackButtonText = _mensagens.getMessage(TipoMensagens.Buttons.Back);
 
-            // The step indexes below follow the order in which the designer adds WizardSteps, so
-            // reordering the steps there means changing them here.
+            // The Telas values below follow the order in which the designer adds WizardSteps, so
+            // reordering the steps there means reordering Telas too.
             this.Text = _mensagens.getMessage(TipoMensagens.Forms.Title);
             
-            ((StartStep)wizardControl2.WizardSteps[0]).Title = _mensagens.getMessage(TipoMensagens.Steps.Start, TipoMensagens.Text.Title);
-            ((StartStep)wizardControl2.WizardSteps[0]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.Start, TipoMensagens.Text.Subtitle);
+            ((StartStep)wizardControl2.WizardSteps[(int)Telas.Inicio]).Title = _mensagens.getMessage(TipoMensagens.Steps.Start, TipoMensagens.Text.Title);
+            ((StartStep)wizardControl2.WizardSteps[(int)Telas.Inicio]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.Start, TipoMensagens.Text.Subtitle);
 
-            ((IntermediateStep)wizardControl2.WizardSteps[1]).Title = _mensagens.getMessage(TipoMensagens.Steps.BrowsePackage, TipoMensagens.Text.Title);
-            ((IntermediateStep)wizardControl2.WizardSteps[1]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.BrowsePackage, TipoMensagens.Text.Subtitle);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.EscolhaPacote]).Title = _mensagens.getMessage(TipoMensagens.Steps.BrowsePackage, TipoMensagens.Text.Title);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.EscolhaPacote]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.BrowsePackage, TipoMensagens.Text.Subtitle);
 
-            ((IntermediateStep)wizardControl2.WizardSteps[2]).Title = _mensagens.getMessage(TipoMensagens.Steps.InfoPackage, TipoMensagens.Text.Title);
-            ((IntermediateStep)wizardControl2.WizardSteps[2]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.InfoPackage, TipoMensagens.Text.Subtitle);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.InfoPacote]).Title = _mensagens.getMessage(TipoMensagens.Steps.InfoPackage, TipoMensagens.Text.Title);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.InfoPacote]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.InfoPackage, TipoMensagens.Text.Subtitle);
 
-            ((IntermediateStep)wizardControl2.WizardSteps[3]).Title = _mensagens.getMessage(TipoMensagens.Steps.SelectItems, TipoMensagens.Text.Title);
-            ((IntermediateStep)wizardControl2.WizardSteps[3]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.SelectItems, TipoMensagens.Text.Subtitle);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.EscolhaItens]).Title = _mensagens.getMessage(TipoMensagens.Steps.SelectItems, TipoMensagens.Text.Title);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.EscolhaItens]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.SelectItems, TipoMensagens.Text.Subtitle);
 
-            ((IntermediateStep)wizardControl2.WizardSteps[4]).Title = _mensagens.getMessage(TipoMensagens.Steps.SelectStandard, TipoMensagens.Text.Title);
-            ((IntermediateStep)wizardControl2.WizardSteps[4]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.SelectStandard, TipoMensagens.Text.Subtitle);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.EscolhaInfo]).Title = _mensagens.getMessage(TipoMensagens.Steps.SelectStandard, TipoMensagens.Text.Title);
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.EscolhaInfo]).Subtitle = _mensagens.getMessage(TipoMensagens.Steps.SelectStandard, TipoMensagens.Text.Subtitle);
 
-            ((IntermediateStep)wizardControl2.WizardSteps[5]).Title = _mensagens.getMessage(TipoMensagens.Steps.ImportingItems, TipoMensagens.Text.Title );
-            ((IntermediateStep)wizardControl2.WizardSteps[5]).Subtitle = "" ;
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.Importacao]).Title = _mensagens.getMessage(TipoMensagens.Steps.ImportingItems, TipoMensagens.Text.Title );
+            ((IntermediateStep)wizardControl2.WizardSteps[(int)Telas.Importacao]).Subtitle = "" ;
                         
             
             lblFinishTitle.Text = _mensagens.getMessage(TipoMensagens.Steps.FinishedSuccess, TipoMensagens.Text.Title);
