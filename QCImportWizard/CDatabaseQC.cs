@@ -225,10 +225,10 @@ namespace QCImportWizard
             List<EPasta> lista = new List<EPasta>();
 
             // Same renumbering as components. PastaRaiz only keeps working if pInicio is 0.
-            foreach (EPasta comp in dicPastas.Values)
+            foreach (EPasta pasta in dicPastas.Values)
             {
-                comp.Key = pInicio;
-                lista.Add(comp);
+                pasta.Key = pInicio;
+                lista.Add(pasta);
                 pInicio++;
             }
             dicPastas.Clear();

@@ -175,16 +175,16 @@ namespace QCImportWizard.Database
 
                 command.CommandText = pSql;
 
-                DbDataAdapter oleDb = _factory.CreateDataAdapter();
+                DbDataAdapter adapter = _factory.CreateDataAdapter();
 
-                oleDb.SelectCommand = command;
+                adapter.SelectCommand = command;
 
                 DataSet dsResultado = new DataSet();
 
-                oleDb.Fill(dsResultado);
+                adapter.Fill(dsResultado);
                 // Runs after Fill so the schema (keys, column constraints) is applied to the
                 // tables already filled. Callers read the result from Tables[0].
-                oleDb.FillSchema(dsResultado, SchemaType.Mapped);
+                adapter.FillSchema(dsResultado, SchemaType.Mapped);
 
                 return dsResultado;
             }

@@ -136,13 +136,13 @@ namespace QCImportWizard.Database
             
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                EPasta p2 = new EPasta();
-                p2.Descricao = dr["menu_descr"].ToString();
+                EPasta pasta = new EPasta();
+                pasta.Descricao = dr["menu_descr"].ToString();
 
                 string strKey = dr["menu_key"].ToString();
                 int key = System.Convert.ToInt32(strKey);
-                p2.Key = key;
-                dicItem[key] = p2;
+                pasta.Key = key;
+                dicItem[key] = pasta;
             }
 
             // A second pass, so a child links to its parent whatever the row order.

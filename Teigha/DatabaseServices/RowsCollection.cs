@@ -8,7 +8,7 @@ namespace Teigha.DatabaseServices
     /// </summary>
     internal class RowsEnumerator : IEnumerator<Row>
     {
-        private RowsCollection m_row;
+        private RowsCollection m_rows;
         private int m_i;
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace Teigha.DatabaseServices
 
         public RowsEnumerator(RowsCollection col)
         {
-            m_row = col;
+            m_rows = col;
             m_i = -1;
         }
 
@@ -28,7 +28,7 @@ namespace Teigha.DatabaseServices
         {
             m_i++;
             // Count is re-read on each step, so rows removed during enumeration shorten the walk.
-            return (m_i < m_row.Count);
+            return (m_i < m_rows.Count);
         }
 
         public virtual void Reset()
@@ -45,7 +45,7 @@ namespace Teigha.DatabaseServices
         {
             // No range check here; the indexer throws ArgumentOutOfRangeException before the first
             // MoveNext or past the end.
-            get { return m_row[m_i]; }
+            get { return m_rows[m_i]; }
         }
 
         protected virtual void Dispose(bool disposing)
