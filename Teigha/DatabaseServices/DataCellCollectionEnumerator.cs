@@ -29,7 +29,7 @@ namespace Teigha.DatabaseServices
 			m_i = -1;
 		}
 
-		public unsafe object Current
+		public object Current
 		{
 
 			get
@@ -40,8 +40,7 @@ namespace Teigha.DatabaseServices
 				{
 					// Each read yields a copy built from the native element at the current slot,
 					// not a live reference.
-					return DataCell.CopyFromUnmanagedObject(
-					new IntPtr(*NativeEngine.cellArrayAt(m_col.GetImpObj(), (uint)m_i)));
+					return m_col[m_i];
 				}
 				throw new System.InvalidOperationException();
 			}
